@@ -11,7 +11,7 @@ public class imagehandler : MonoBehaviour {
 	void Start () {
 		images=GameObject.FindGameObjectsWithTag("1");
 		index=Random.Range(0,images.Length);
-		currentimage=images[index] as GameObject;
+		currentimage=images[index];
 		currentimage.GetComponent<SpriteRenderer>().color=new Color(1,1,1,0);
 		Debug.Log(currentimage.name);
 		for(int i=0;i<images.Length;i++){
